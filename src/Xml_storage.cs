@@ -49,7 +49,7 @@ namespace obtelor {
                 // The list index of each name equals the enum's integer value, which
                 // GetParameterByXmlNodeName and AddNewDeviceFile rely on; this holds only while
                 // the enum values run contiguously from none up to last_elem.
-                for(device_config.Parameter p = device_config.Parameter.none; p <= device_config.Parameter.last_elem; p++) {
+                for(device_config.Parameter p = device_config.Parameter.none; p <= device_config.Parameter.label_only; p++) {
                     paramerets_str.Add(p.ToString());
                 }
             } catch { }

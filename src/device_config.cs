@@ -435,7 +435,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_lower_bound + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.parameter_lower_bound_groupBox) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i);
+                            ret_val = localization.GetInstance().GetName(localization.name.parameter_lower_bound_groupBox) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i);
                             break;
                         }
                     }
@@ -446,7 +446,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_upper_bound + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.parameter_upper_bound_groupBox) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i);
+                            ret_val = localization.GetInstance().GetName(localization.name.parameter_upper_bound_groupBox) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i);
                             break;
                         }
                     }
@@ -457,7 +457,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_event_priority1 + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i) + 
+                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i) + 
                                       ". " + localization.GetInstance().GetName(localization.name.events_priority_text);
                             break;
                         }
@@ -469,7 +469,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_event_priority2 + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i) +
+                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i) +
                                       ". " + localization.GetInstance().GetName(localization.name.events_type_text);
                             break;
                         }
@@ -481,7 +481,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_event_timeout + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i) +
+                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i) +
                                       ". " + localization.GetInstance().GetName(localization.name.events_timeout_text);
                             break;
                         }
@@ -493,7 +493,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_event_sms_message + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i) +
+                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i) +
                                       ". " + localization.GetInstance().GetName(localization.name.events_message_text);
                             break;
                         }
@@ -505,7 +505,7 @@ namespace obtelor
                     {
                         if (param == (Parameter)((int)Parameter.parameter1_insensibility_time + i))
                         {
-                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.parameter1 + i) +
+                            ret_val = localization.GetInstance().GetName(localization.name.events_parameter_text) + " " + localization.GetInstance().GetName(localization.name.events_list_item_1 + i) +
                                       ". " + localization.GetInstance().GetName(localization.name.insensibility_time_groupBox);
                             break;
                         }

@@ -371,12 +371,13 @@ namespace obtelor
                         parameters.Add(device_config.Parameter.input4, current_device.Parameters[device_config.Parameter.input4]);
                         parameters.Add(device_config.Parameter.fuel_meter_prescaler, current_device.Parameters[device_config.Parameter.fuel_meter_prescaler]);
                         // Relies on the enum values being consecutive: the 8 level sensors follow
-                        // level_sensor_1_analog_parameter and level_sensor_1_size. For example, i
-                        // = 2 gives the third sensor's entries.
+                        // lls_fuel_meter_enable, lls_fuel_meter_address and lls_485_enable. For
+                        // example, i = 2 gives the third sensor's entries.
                         for (int i = 0; i < 8; i++)
                         {
-                            parameters.Add((device_config.Parameter.level_sensor_1_analog_parameter + i), current_device.Parameters[device_config.Parameter.level_sensor_1_analog_parameter + i]);
-                            parameters.Add((device_config.Parameter.level_sensor_1_size + i), current_device.Parameters[device_config.Parameter.level_sensor_1_size + i]);
+                            parameters.Add((device_config.Parameter.lls_fuel_meter_enable + i), current_device.Parameters[device_config.Parameter.lls_fuel_meter_enable + i]);
+                            parameters.Add((device_config.Parameter.lls_fuel_meter_address + i), current_device.Parameters[device_config.Parameter.lls_fuel_meter_address + i]);
+                            parameters.Add((device_config.Parameter.lls_485_enable + i), current_device.Parameters[device_config.Parameter.lls_485_enable + i]);
                         }
                         break;
                     case SettingsFilterName.events_generation:
@@ -385,18 +386,18 @@ namespace obtelor
                         // shift which parameters are picked up.
                         for (int i = 0; i < 11; i++)
                         {
-                            parameters.Add((device_config.Parameter.io_events_1 + i), current_device.Parameters[device_config.Parameter.io_events_1 + i]);
-                            parameters.Add((device_config.Parameter.io_events_1_low_level_delay + i), current_device.Parameters[device_config.Parameter.io_events_1_low_level_delay + i]);
-                            parameters.Add((device_config.Parameter.io_events_1_high_level_delay + i), current_device.Parameters[device_config.Parameter.io_events_1_high_level_delay + i]);
-                            parameters.Add((device_config.Parameter.high_level_value_1_add_to_messages + i), current_device.Parameters[device_config.Parameter.high_level_value_1_add_to_messages + i]);
-                            parameters.Add((device_config.Parameter.low_level_value_1_add_to_messages + i), current_device.Parameters[device_config.Parameter.low_level_value_1_add_to_messages + i]);
+                            parameters.Add((device_config.Parameter.parameter1_event_priority1 + i), current_device.Parameters[device_config.Parameter.parameter1_event_priority1 + i]);
+                            parameters.Add((device_config.Parameter.parameter1_event_timeout + i), current_device.Parameters[device_config.Parameter.parameter1_event_timeout + i]);
+                            parameters.Add((device_config.Parameter.parameter1_insensibility_time + i), current_device.Parameters[device_config.Parameter.parameter1_insensibility_time + i]);
+                            parameters.Add((device_config.Parameter.parameter1_event_priority2 + i), current_device.Parameters[device_config.Parameter.parameter1_event_priority2 + i]);
+                            parameters.Add((device_config.Parameter.parameter1_event_sms_message + i), current_device.Parameters[device_config.Parameter.parameter1_event_sms_message + i]);
                         }
                         // Starts at offset 4, so the first four analog thresholds are not part of
                         // this group. Only offsets 4 through 10 are collected.
                         for (int i = 4; i < 11; i++)
                         {
-                            parameters.Add((device_config.Parameter.analog_input_1_low_level + i), current_device.Parameters[device_config.Parameter.analog_input_1_low_level + i]);
-                            parameters.Add((device_config.Parameter.analog_input_1_high_level + i), current_device.Parameters[device_config.Parameter.analog_input_1_high_level + i]);
+                            parameters.Add((device_config.Parameter.parameter1_lower_bound + i), current_device.Parameters[device_config.Parameter.parameter1_lower_bound + i]);
+                            parameters.Add((device_config.Parameter.parameter1_upper_bound + i), current_device.Parameters[device_config.Parameter.parameter1_upper_bound + i]);
                         }
                         parameters.Add(device_config.Parameter.battery_event, current_device.Parameters[device_config.Parameter.battery_event]);
                         parameters.Add(device_config.Parameter.external_power_event, current_device.Parameters[device_config.Parameter.external_power_event]);
@@ -409,10 +410,10 @@ namespace obtelor
                         parameters.Add(device_config.Parameter.rom_read_only, current_device.Parameters[device_config.Parameter.rom_read_only]);
                         parameters.Add(device_config.Parameter.one_wire_i_button_key1, current_device.Parameters[device_config.Parameter.one_wire_i_button_key1]);
                         parameters.Add(device_config.Parameter.one_wire_i_button_key2, current_device.Parameters[device_config.Parameter.one_wire_i_button_key2]);
-                        // Three consecutive output event entries starting at output_asc_event_1.
+                        // Consecutive thermometer enable entries starting at one_wire_termometer0_enable.
                         for (int i = 0; i < 3; i++)
                         {
-                            parameters.Add((device_config.Parameter.output_asc_event_1 + i), current_device.Parameters[device_config.Parameter.output_asc_event_1 + i]);
+                            parameters.Add((device_config.Parameter.one_wire_termometer0_enable + i), current_device.Parameters[device_config.Parameter.one_wire_termometer0_enable + i]);
                         }
                         break;
                     // Unlike the other groups, basic includes software_version and imei whether

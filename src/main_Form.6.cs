@@ -782,10 +782,10 @@ namespace obtelor
                 for (int i = 0; i <= 7; i++)
                 {
                     // Relies on each lls_* group of 8 parameters having consecutive enum values.
-                    // For example, lls_fuel_meter0_enable + 3 is the enable parameter of sensor 3.
-                    device_config.Parameter lls_enable_paramter =  device_config.Parameter.lls_fuel_meter0_enable + i;
-                    device_config.Parameter lls_485_enable_paramter =  device_config.Parameter.lls_fuel_meter0_485 + i;
-                    device_config.Parameter lls_address_paramter =  device_config.Parameter.lls_fuel_meter0_address + i;
+                    // For example, lls_fuel_meter_enable + 3 is the enable parameter of sensor 3.
+                    device_config.Parameter lls_enable_paramter =  device_config.Parameter.lls_fuel_meter_enable + i;
+                    device_config.Parameter lls_485_enable_paramter =  device_config.Parameter.lls_485_enable + i;
+                    device_config.Parameter lls_address_paramter =  device_config.Parameter.lls_fuel_meter_address + i;
 
                     //Згідно цих параметрів підсвітимо контрола на формах
                     Control[] cntrl;

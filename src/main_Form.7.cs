@@ -530,17 +530,17 @@ namespace obtelor
                             // caught, so the other sensors still load.
                             if (enable_control.Length > 0)
                             {
-                                ((CheckBox)enable_control[0]).Checked = GetNewControlValue(cur_cfg, device_config.Parameter.lls_fuel_meter0_enable + index, ((CheckBox)enable_control[0]).Checked);
+                                ((CheckBox)enable_control[0]).Checked = GetNewControlValue(cur_cfg, device_config.Parameter.lls_fuel_meter_enable + index, ((CheckBox)enable_control[0]).Checked);
                             }
 
                             if (rs_485_control.Length > 0)
                             {
-                                ((CheckBox)rs_485_control[0]).Checked = GetNewControlValue(cur_cfg, device_config.Parameter.lls_fuel_meter0_interface + index, ((CheckBox)rs_485_control[0]).Checked);
+                                ((CheckBox)rs_485_control[0]).Checked = GetNewControlValue(cur_cfg, device_config.Parameter.lls_485_enable + index, ((CheckBox)rs_485_control[0]).Checked);
                             }
 
                             if (address_control.Length > 0)
                             {
-                                ((NumericUpDown)address_control[0]).Value = GetNewControlValue(cur_cfg, device_config.Parameter.lls_fuel_meter0_address + index, ((NumericUpDown)address_control[0]).Value);
+                                ((NumericUpDown)address_control[0]).Value = GetNewControlValue(cur_cfg, device_config.Parameter.lls_fuel_meter_address + index, ((NumericUpDown)address_control[0]).Value);
                             }
 
                         }

@@ -52,9 +52,9 @@ namespace obtelor {
                 if (iButtonIndexInControl >= 0)
                 {
                     // This assumes the iButton parameters are consecutive in the enum, starting at
-                    // i_button0. Combo index 0 maps to i_button0 and index 2 maps to i_button0 +
+                    // one_wire_i_button_key1. Combo index 0 maps to one_wire_i_button_key1 and index 2 maps to one_wire_i_button_key1 +
                     // 2.
-                    device_config.Parameter parameter = (device_config.Parameter)((int)device_config.Parameter.i_button0 + iButtonIndexInControl);
+                    device_config.Parameter parameter = (device_config.Parameter)((int)device_config.Parameter.one_wire_i_button_key1 + iButtonIndexInControl);
                     one_wire_i_button_value_textBox.Text = current_device.GetValue(parameter);
                 }
                 else
@@ -90,10 +90,10 @@ namespace obtelor {
                 if (termometerNumber >= 0)
                 {
                     // This assumes the enable parameters and the ID parameters each form a
-                    // consecutive block in the enum. Index 2 gives one_wire_termometer_enable1 + 2
-                    // and one_wire_termometer_ID1 + 2.
-                    device_config.Parameter termometerEnableConfigParameter = (device_config.Parameter)((int)device_config.Parameter.one_wire_termometer_enable1 + termometerNumber);
-                    device_config.Parameter termometerIDConfigParameter = (device_config.Parameter)((int)device_config.Parameter.one_wire_termometer_ID1 + termometerNumber);
+                    // consecutive block in the enum. Index 2 gives one_wire_termometer0_enable + 2
+                    // and one_wire_termometer0_id + 2.
+                    device_config.Parameter termometerEnableConfigParameter = (device_config.Parameter)((int)device_config.Parameter.one_wire_termometer0_enable + termometerNumber);
+                    device_config.Parameter termometerIDConfigParameter = (device_config.Parameter)((int)device_config.Parameter.one_wire_termometer0_id + termometerNumber);
 
                     // Only the exact string "1" counts as enabled. An empty or any other stored
                     // value shows as unchecked.
@@ -855,12 +855,12 @@ namespace obtelor {
                 // The meter number comes from which button was clicked. It is an offset from meter
                 // 1, so 0 is the first meter.
                 int lls_meter_number = GetLLSMeterNumberByName(sender);
-                // This assumes the enable, port and speed parameters each form a consecutive block
-                // per meter. Meter number 1 gives lls_meter_enable1 + 1, lls_port1 + 1 and
-                // lls_speed1 + 1.
-                device_config.Parameter enableConfigParameter = (device_config.Parameter)((int)device_config.Parameter.lls_meter_enable1 + lls_meter_number);
-                device_config.Parameter portConfigParameter = (device_config.Parameter)((int)device_config.Parameter.lls_port1 + lls_meter_number);
-                device_config.Parameter speedConfigParameter = (device_config.Parameter)((int)device_config.Parameter.lls_speed1 + lls_meter_number);
+                // This assumes the enable, RS-485 and address parameters each form a consecutive block
+                // per meter. Meter number 1 gives lls_fuel_meter_enable + 1, lls_485_enable + 1 and
+                // lls_fuel_meter_address + 1.
+                device_config.Parameter enableConfigParameter = (device_config.Parameter)((int)device_config.Parameter.lls_fuel_meter_enable + lls_meter_number);
+                device_config.Parameter portConfigParameter = (device_config.Parameter)((int)device_config.Parameter.lls_485_enable + lls_meter_number);
+                device_config.Parameter speedConfigParameter = (device_config.Parameter)((int)device_config.Parameter.lls_fuel_meter_address + lls_meter_number);
 
                 Dictionary<device_config.Parameter, string> parameters = new Dictionary<device_config.Parameter, string>();
                 parameters.Add(enableConfigParameter, current_device.GetValue(enableConfigParameter));

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
 
-using rennorio_res;
 
 namespace obtelor
 {

@@ -604,9 +604,9 @@ namespace obtelor
       try
       {
         CheckBox c = (CheckBox)sender;
-        // If the name does not parse, the -1 offset selects the parameter just before lls0_en, so
+        // If the name does not parse, the -1 offset selects the parameter just before lls_fuel_meter_enable, so
         // control names must keep the fixed prefix length.
-        current_device.SetValue(device_config.Parameter.lls0_en + GetLLSMeterNumberByName(sender), c.Checked ? "1" : "0");
+        current_device.SetValue(device_config.Parameter.lls_fuel_meter_enable + GetLLSMeterNumberByName(sender), c.Checked ? "1" : "0");
       }
       catch
       {
@@ -618,7 +618,7 @@ namespace obtelor
       try
       {
         CheckBox c = (CheckBox)sender;
-        current_device.SetValue(device_config.Parameter.lls_485_0 + GetLLSMeterNumberByName(sender), c.Checked ? "1" : "0");
+        current_device.SetValue(device_config.Parameter.lls_485_enable + GetLLSMeterNumberByName(sender), c.Checked ? "1" : "0");
       }
       catch
       {
@@ -632,7 +632,7 @@ namespace obtelor
         NumericUpDown c = (NumericUpDown)sender;
         // The mask parameters are contiguous per meter, so adding the meter number picks that
         // meter's mask.
-        current_device.SetValue(device_config.Parameter.lls0_mask + GetLLSMeterNumberByName(sender), c.Value.ToString()); 
+        current_device.SetValue(device_config.Parameter.lls_fuel_meter_address + GetLLSMeterNumberByName(sender), c.Value.ToString()); 
       }
       catch
       {
@@ -1164,10 +1164,10 @@ namespace obtelor
         try
         {
           ThreadWorkResult r = (ThreadWorkResult)e.Result;
-          // Auto verification applies only to full reads that finished cleanly over a real
+          // Auto verification applies only to writes that finished cleanly over a real
           // transport. It starts a second job, so controls stay disabled until that job completes.
           if (Properties.Settings.Default.is_auto_verification &&
-            (sendingData.job == worker.JobType.read_all) &&
+            (sendingData.job == worker.JobType.writeConfig) &&
             (sendingData.transport != worker.TransportType.show_only) &&
             (r.stop_result == ThreadStopResult.good))
           {
@@ -1191,16 +1191,5 @@ namespace obtelor
 
     #endregion
 
-    #region Variables
-
-    private ThreadData sendingData;
-    private bool isVerifyOnly;
-
-    private System.Threading.Thread polling_thread;
-
-    private List<TabPage> tabPages;
-    private device_config current_device;
-
-    #endregion
   }
 }

@@ -646,7 +646,7 @@ namespace obtelor
 					// one_wire_i_buttons_0, because the key is that member plus the combo index.
 					// For example, index 3 gives one_wire_i_buttons_0 + 3. Reordering the enum
 					// would shift every key.
-					device_config.Parameter param_key = device_config.Parameter.one_wire_i_buttons_0 + i_button_num;
+					device_config.Parameter param_key = device_config.Parameter.one_wire_i_button_key1 + i_button_num;
 					this.one_wire_i_button_value_textBox.Text = this.current_device.GetValue(param_key);
 				}
 				else
@@ -667,7 +667,7 @@ namespace obtelor
 				// Text typed with no iButton selected is not stored.
 				if (i_button_num >= 0)
 				{
-					device_config.Parameter param_key = device_config.Parameter.one_wire_i_buttons_0 + i_button_num;
+					device_config.Parameter param_key = device_config.Parameter.one_wire_i_button_key1 + i_button_num;
 					string i_button_val = one_wire_i_button_value_textBox.Text;
 					this.current_device.SetValue(param_key, i_button_val);
 				}
@@ -688,9 +688,9 @@ namespace obtelor
 					// This uses the same offset rule as the iButtons. The enabled flags and the
 					// ids each need their own run of consecutive enum members, starting at the 0
 					// member and indexed by the combo position.
-					device_config.Parameter param_key_en = device_config.Parameter.one_wire_termometer0_enabled +
+					device_config.Parameter param_key_en = device_config.Parameter.one_wire_termometer0_enable +
 						termometer_num;
-					device_config.Parameter param_key_id = device_config.Parameter.one_wire_termometer_0_id +
+					device_config.Parameter param_key_id = device_config.Parameter.one_wire_termometer0_id +
 						termometer_num;
 					// The checkbox shows as checked only when the stored value is exactly "1". Any
 					// other value, including an empty one, shows as unchecked.
@@ -734,7 +734,7 @@ namespace obtelor
 				// With no thermometer selected, the toggle is not stored anywhere.
 				if (termometer_num >= 0)
 				{
-					device_config.Parameter param_key = device_config.Parameter.one_wire_termometer0_enabled +
+					device_config.Parameter param_key = device_config.Parameter.one_wire_termometer0_enable +
 						termometer_num;
 					this.current_device.SetValue(param_key, one_wire_termometer_enable_checkBox.Checked ? "1" : "0");
 					this.CleanAllParametersColor();	
@@ -1101,9 +1101,9 @@ namespace obtelor
 				// All three parameter groups are indexed by the meter number from
 				// GetLLSMeterNumberByName. Each group must therefore be a consecutive enum run
 				// that starts at its 0 member.
-				device_config.Parameter param_0 = device_config.Parameter.lls0_enabled + lls_fuel_meter;
-				device_config.Parameter param_1 = device_config.Parameter.fuel0_addres_byte + lls_fuel_meter;
-				device_config.Parameter param_2 = device_config.Parameter.lls_value0_default + lls_fuel_meter;
+				device_config.Parameter param_0 = device_config.Parameter.lls_fuel_meter_enable + lls_fuel_meter;
+				device_config.Parameter param_1 = device_config.Parameter.lls_fuel_meter_address + lls_fuel_meter;
+				device_config.Parameter param_2 = device_config.Parameter.lls_485_enable + lls_fuel_meter;
 				parameters.Add(param_0);
 				parameters.Add(param_1);
 				parameters.Add(param_2);

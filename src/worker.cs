@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using device_config;
+using static obtelor.device_config;
 using System.IO.Ports;
 using System.Diagnostics;
 
@@ -1721,16 +1721,16 @@ namespace obtelor
                     {
                         for (int i = 0; i <= 7; i++)
                         {
-                            Parameter param = (Parameter)((int)Parameter.level_discrete_full_volume_address1 + i);
-                            Parameter param_high = (Parameter)((int)Parameter.level_discrete_full_volume_high1 + i);
-                            Parameter param_addr = (Parameter)((int)Parameter.level_discrete_full_volume_1 + i);
+                            Parameter param = (Parameter)((int)Parameter.lls_fuel_meter_address + i);
+                            Parameter param_high = (Parameter)((int)Parameter.lls_fuel_meter_enable + i);
+                            Parameter param_addr = (Parameter)((int)Parameter.lls_485_enable + i);
                             if (parameters.ContainsKey(param) && parameters.ContainsKey(param_high))
                             {
                                 if (jobType == JobType.writeConfig)
                                 {
-                                    // Packs two flags into one digit: the high flag is bit 1 and
-                                    // the optional full-volume flag is bit 2. E.g. high 1 and full
-                                    // 1 on sensor 2 with level 120 give "#LLSCONF23 120;".
+                                    // Packs two flags into one digit: the enable flag is bit 1 and
+                                    // the optional RS-485 flag is bit 2. E.g. enable 1 and RS-485
+                                    // 1 on sensor 2 with address 120 give "#LLSCONF23 120;".
                                     // ProcessLLSResponse splits the digit back. Non-numeric flags
                                     // throw, and the command is dropped.
                                     int addr_high = int.Parse(parameters[param_high]) + (parameters.ContainsKey(param_addr) ? int.Parse(parameters[param_addr]) : 0) * 2;
@@ -3450,9 +3450,9 @@ namespace obtelor
                     int addr = int.Parse(addr_str);
                     if (num >= 0 && num <= 7 && addr >= 0 && addr <= 3 && level >= 0 && level <= 255)
                     {
-                        Parameter param = (Parameter)((int)Parameter.level_discrete_full_volume_address1 + num);
-                        Parameter param_val_addr = (Parameter)((int)Parameter.level_discrete_full_volume_high1 + num);
-                        Parameter param_val_bool = (Parameter)((int)Parameter.level_discrete_full_volume_1 + num);
+                        Parameter param = (Parameter)((int)Parameter.lls_fuel_meter_address + num);
+                        Parameter param_val_addr = (Parameter)((int)Parameter.lls_fuel_meter_enable + num);
+                        Parameter param_val_bool = (Parameter)((int)Parameter.lls_485_enable + num);
                         if (currentCommand.parameters.ContainsKey(param) && currentCommand.parameters.ContainsKey(param_val_addr))
                         {
                             SetParameter(param, level.ToString());
