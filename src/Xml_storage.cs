@@ -48,7 +48,7 @@ namespace obtelor {
             try {
                 // The list index of each name equals the enum's integer value, which
                 // GetParameterByXmlNodeName and AddNewDeviceFile rely on; this holds only while
-                // the enum values run contiguously from none up to last_elem.
+                // the enum values run contiguously from none up to label_only.
                 for(device_config.Parameter p = device_config.Parameter.none; p <= device_config.Parameter.label_only; p++) {
                     paramerets_str.Add(p.ToString());
                 }
@@ -209,7 +209,7 @@ namespace obtelor {
                 using (xml_provider prov = new xml_provider(full_path_with_name, MainTag, true)) {
                     XmlElement elem;
                     foreach (KeyValuePair<device_config.Parameter, string> item in cfg.Parameters) {
-                        // The enum value indexes the name cache, so a key outside none..last_elem
+                        // The enum value indexes the name cache, so a key outside none..label_only
                         // throws and the catch stops writing the remaining parameters.
                         elem = prov.CreateElement(paramerets_str[(int)item.Key]);
                         if (elem != null) {

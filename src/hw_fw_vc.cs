@@ -10,7 +10,7 @@ namespace obtelor {
 	/// </summary>
 	class hw_fw_vc {
 		private static hw_fw_vc self = null;
-		const string VersionsDirectory = "config\\versions";
+		const string VersionsDirectory = "config/versions";
 
 		List<hw_sw_version> versions = new List<hw_sw_version>();
 

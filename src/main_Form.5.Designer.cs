@@ -615,7 +615,7 @@ namespace obtelor
             this.basic_settings_analog_input4_checkBox.TabIndex = 71;
             this.basic_settings_analog_input4_checkBox.Text = "4";
             this.basic_settings_analog_input4_checkBox.UseVisualStyleBackColor = true;
-            this.basic_settings_analog_input4_checkBox.CheckedChanged += new System.EventHandler(this.basic_settings_analog_input3_checkBox_CheckedChanged);
+            this.basic_settings_analog_input4_checkBox.CheckedChanged += new System.EventHandler(this.basic_settings_analog_input4_checkBox_CheckedChanged);
             //
             // basic_settings_analog_input3_checkBox
             //

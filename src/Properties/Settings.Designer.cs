@@ -123,7 +123,7 @@ namespace obtelor.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("config\\config_localization_rus.txt")]
+        [global::System.Configuration.DefaultSettingValueAttribute("config/config_localization_rus.txt")]
         public string localization_file {
             get {
                 return ((string)(this["localization_file"]));

@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace obtelor.tests
+{
+    /// <summary>
+    /// Opens main_Form as Program.cs does, in a working folder of the test's own (config/ copied, storage/ empty),
+    /// with the Settings that would otherwise open modal boxes turned off.
+    /// </summary>
+    class main_window : IDisposable
+    {
+        public readonly main_Form form;
+        public readonly string folder;
+
+        public main_window(string transport = "serial_port", string port = "", Action<string> prepare = null)
+        {
+            folder = Path.Combine(Path.GetTempPath(), "obtelor_test_" + Guid.NewGuid().ToString("N"));
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(folder, "config"));
+            foreach (string f in Directory.GetFiles(Path.Combine(bin, "config")))
+                File.Copy(f, Path.Combine(folder, "config", Path.GetFileName(f)));
+            if (prepare != null)
+                prepare(folder);
+            Directory.SetCurrentDirectory(folder);
+            // storage/ is read once per process: forget the previous test's trackers
+            typeof(xml_storage).GetField("self", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
+            Properties.Settings s = Properties.Settings.Default;
+            s.is_show_transport_dialod = false;
+            s.is_request_version_on_device_select = false;
+            s.is_ask_if_imei_changed = false;
+            s.is_auto_verification = false;
+            s.is_autosaving = true;
+            s.is_show_save_complete_window = false;
+            s.transport_type = transport;
+            s.serial_port_name = port;
+            s.settings_filter_name = "all";
+
+            form = new main_Form();
+            form.Show();
+            pump();
+        }
+
+        public static void pump(int ms = 50)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            do {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (DateTime.Now < end);
+        }
+
+        /// <summary>Pumps messages until the condition holds; fails after the time-out.</summary>
+        public static void wait_for(Func<bool> condition, int timeout_ms = 20000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeout_ms);
+            while (!condition()) {
+                Assert.True(DateTime.Now < end, "timed out");
+                pump(20);
+            }
+        }
+
+        /// <summary>Waits until the background job has ended and the controls are back.</summary>
+        public void wait_job()
+        {
+            pump(100);
+            wait_for(() => !globals.is_working && !get<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy, 60000);
+            pump(200);
+        }
+
+        public T get<T>(string name)
+        {
+            return (T)typeof(main_Form).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+        }
+
+        public object call(string method, params object[] args)
+        {
+            return typeof(main_Form).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        public device_config device { get { return get<device_config>("current_device"); } }
+
+        public void Dispose()
+        {
+            globals.CloseConnection();
+            Mutex m = get<Mutex>("m");
+            form.Dispose();
+            if (m != null)
+                m.Dispose();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try { Directory.Delete(folder, true); } catch { }
+        }
+    }
+}
