@@ -26,7 +26,7 @@ namespace obtelor {
             }
 
             try {
-                readTimer = new timer(obtelor.Properties.Settings.Default.timeout_serial_ms);
+                readTimer = new timer(obtelor.Properties.Settings.Default.timeout_sms_ms);
             } catch {
                 readTimer = new timer(DefaultReadTimeout);
             }

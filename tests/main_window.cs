@@ -28,8 +28,9 @@ namespace obtelor.tests
             if (prepare != null)
                 prepare(folder);
             Directory.SetCurrentDirectory(folder);
-            // storage/ is read once per process: forget the previous test's trackers
+            // storage/ and the localization file are read once per program: start each test as a new program
             typeof(xml_storage).GetField("self", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(localization).GetField("self", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
             Properties.Settings s = Properties.Settings.Default;
             s.is_show_transport_dialod = false;
