@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,6 +41,7 @@ namespace obtelor.tests
             s.is_auto_verification = false;
             s.is_autosaving = true;
             s.is_show_save_complete_window = false;
+            s.is_show_complete_commands_number = false;
             s.transport_type = transport;
             s.serial_port_name = port;
             s.settings_filter_name = "all";
@@ -73,6 +76,66 @@ namespace obtelor.tests
             pump(100);
             wait_for(() => !globals.is_working && !get<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy, 60000);
             pump(200);
+        }
+
+        /// <summary>
+        /// Answers the next modal window that matches when it opens (ShowDialog pumps the timer): runs the action on it,
+        /// then closes it. Returns what was seen, for the test to check after the window has gone.
+        /// </summary>
+        public static List<Form> on_dialog(Func<Form, bool> match, Action<Form> action = null)
+        {
+            List<Form> seen = new List<Form>();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) => {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && match(f));
+                if (dlg != null) {
+                    t.Stop();
+                    seen.Add(dlg);
+                    if (action != null)
+                        action(dlg);
+                    dlg.Close();
+                }
+            };
+            t.Start();
+            return seen;
+        }
+
+        public static List<Form> on_dialog<T>(Action<T> action = null) where T : Form
+        {
+            return on_dialog(f => f is T, f => { if (action != null) action((T)f); });
+        }
+
+        /// <summary>The bottom list of the main window, as text.</summary>
+        public List<string> work_result()
+        {
+            return get<ListBox>("work_result_listBox").Items.Cast<object>().Select(o => o.ToString()).ToList();
+        }
+
+        /// <summary>Clicks a button as a user does: its tab page is brought to the front first.</summary>
+        public void click(string button)
+        {
+            Button b = show<Button>(button);
+            Assert.True(b.Enabled && b.Visible, button + " can't be clicked");
+            b.PerformClick();
+        }
+
+        /// <summary>Brings the tab page of a control to the front.</summary>
+        public T show<T>(string name) where T : Control
+        {
+            T control = get<T>(name);
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            pump(20);
+            return control;
+        }
+
+        /// <summary>Connect, and the read that follows it.</summary>
+        public void connect()
+        {
+            click("connect_button");
+            wait_job();
         }
 
         public T get<T>(string name)
