@@ -410,10 +410,15 @@ namespace obtelor
                         parameters.Add(device_config.Parameter.rom_read_only, current_device.Parameters[device_config.Parameter.rom_read_only]);
                         parameters.Add(device_config.Parameter.one_wire_i_button_key1, current_device.Parameters[device_config.Parameter.one_wire_i_button_key1]);
                         parameters.Add(device_config.Parameter.one_wire_i_button_key2, current_device.Parameters[device_config.Parameter.one_wire_i_button_key2]);
-                        // Consecutive thermometer enable entries starting at one_wire_termometer0_enable.
-                        for (int i = 0; i < 3; i++)
+                        // The four consecutive thermometer enable entries starting at one_wire_termometer0_enable.
+                        for (int i = 0; i < 4; i++)
                         {
                             parameters.Add((device_config.Parameter.one_wire_termometer0_enable + i), current_device.Parameters[device_config.Parameter.one_wire_termometer0_enable + i]);
+                        }
+                        // The thermometer IDs are only read (#GETOWTR), as with the "all" filter.
+                        if (!is_sending)
+                        {
+                            parameters.Add(device_config.Parameter.one_wire_termometer0_id, current_device.Parameters[device_config.Parameter.one_wire_termometer0_id]);
                         }
                         break;
                     // Unlike the other groups, basic includes software_version and imei whether
@@ -437,6 +442,7 @@ namespace obtelor
                         parameters.Add(device_config.Parameter.analog_input1, current_device.Parameters[device_config.Parameter.analog_input1]);
                         parameters.Add(device_config.Parameter.analog_input2, current_device.Parameters[device_config.Parameter.analog_input2]);
                         parameters.Add(device_config.Parameter.analog_input3, current_device.Parameters[device_config.Parameter.analog_input3]);
+                        parameters.Add(device_config.Parameter.analog_input4, current_device.Parameters[device_config.Parameter.analog_input4]);
                         parameters.Add(device_config.Parameter.gps_storing_interval, current_device.Parameters[device_config.Parameter.gps_storing_interval]);
                         parameters.Add(device_config.Parameter.connect_to_server_interval, current_device.Parameters[device_config.Parameter.connect_to_server_interval]);
                         break;

@@ -354,9 +354,9 @@ namespace obtelor {
 
         private void basic_settings_digital_output1_checkBox_CheckedChanged(object sender, EventArgs e) {
             // is_disable_output_cfg_update stops the combo box from being rewritten while that
-            // flag is set. Otherwise the check compares on/off with the current work index from
-            // GetOutput1WorkIndex.
-            if (((basic_settings_digital_output1_checkBox.Checked == true) ? 1 : 0) != GetOutput1WorkIndex() && is_disable_output_cfg_update == false) {
+            // flag is set. Otherwise the check compares on/off with whether the work index from
+            // GetOutput1WorkIndex is non-zero.
+            if ((basic_settings_digital_output1_checkBox.Checked == true) != (GetOutput1WorkIndex() > 0) && is_disable_output_cfg_update == false) {
                 output1_config_comboBox.SelectedIndex = (basic_settings_digital_output1_checkBox.Checked == true) ? 1 : 0;
                 // Switching the output from the basic tab also clears invert and timer, so the
                 // detailed settings start plain.
@@ -369,7 +369,7 @@ namespace obtelor {
         }
 
         private void basic_settings_digital_output2_checkBox_CheckedChanged(object sender, EventArgs e) {
-            if (((basic_settings_digital_output2_checkBox.Checked == true) ? 1 : 0) != GetOutput2WorkIndex() && is_disable_output_cfg_update == false) {
+            if ((basic_settings_digital_output2_checkBox.Checked == true) != (GetOutput2WorkIndex() > 0) && is_disable_output_cfg_update == false) {
                 output2_config_comboBox.SelectedIndex = (basic_settings_digital_output2_checkBox.Checked == true) ? 1 : 0;
                 output2_config_invert_checkBox.Checked = false;
                 output2_config_use_timer_checkBox.Checked = false;
@@ -378,7 +378,7 @@ namespace obtelor {
         }
 
         private void basic_settings_digital_output3_checkBox_CheckedChanged(object sender, EventArgs e) {
-            if (((basic_settings_digital_output3_checkBox.Checked == true) ? 1 : 0) != GetOutput3WorkIndex() && is_disable_output_cfg_update == false) {
+            if ((basic_settings_digital_output3_checkBox.Checked == true) != (GetOutput3WorkIndex() > 0) && is_disable_output_cfg_update == false) {
                 output3_config_comboBox.SelectedIndex = (basic_settings_digital_output3_checkBox.Checked == true) ? 1 : 0;
                 output3_config_invert_checkBox.Checked = false;
                 output3_config_use_timer_checkBox.Checked = false;
@@ -387,7 +387,7 @@ namespace obtelor {
         }
 
         private void basic_settings_digital_output4_checkBox_CheckedChanged(object sender, EventArgs e) {
-            if (((basic_settings_digital_output4_checkBox.Checked == true) ? 1 : 0) != GetOutput4WorkIndex() && is_disable_output_cfg_update == false) {
+            if ((basic_settings_digital_output4_checkBox.Checked == true) != (GetOutput4WorkIndex() > 0) && is_disable_output_cfg_update == false) {
                 output4_config_comboBox.SelectedIndex = (basic_settings_digital_output4_checkBox.Checked == true) ? 1 : 0;
                 output4_config_invert_checkBox.Checked = false;
                 output4_config_use_timer_checkBox.Checked = false;

@@ -80,7 +80,7 @@ namespace obtelor.tests
 
         /// <summary>
         /// Answers the next modal window that matches when it opens (ShowDialog pumps the timer): runs the action on it,
-        /// then closes it. Returns what was seen, for the test to check after the window has gone.
+        /// then closes it unless the action has answered it. Returns what was seen, for the test to check after the window has gone.
         /// </summary>
         public static List<Form> on_dialog(Func<Form, bool> match, Action<Form> action = null)
         {
@@ -94,7 +94,8 @@ namespace obtelor.tests
                     seen.Add(dlg);
                     if (action != null)
                         action(dlg);
-                    dlg.Close();
+                    if (dlg.DialogResult == DialogResult.None)
+                        dlg.Close();
                 }
             };
             t.Start();
@@ -104,6 +105,12 @@ namespace obtelor.tests
         public static List<Form> on_dialog<T>(Action<T> action = null) where T : Form
         {
             return on_dialog(f => f is T, f => { if (action != null) action((T)f); });
+        }
+
+        /// <summary>Answers a message box or a dialog with OK.</summary>
+        public static void ok(Form f)
+        {
+            f.DialogResult = DialogResult.OK;
         }
 
         /// <summary>The bottom list of the main window, as text.</summary>
@@ -125,7 +132,7 @@ namespace obtelor.tests
         {
             T control = get<T>(name);
             for (Control c = control; c != null; c = c.Parent)
-                if (c is TabPage)
+                if (c is TabPage && c.Parent != null)
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
             pump(20);
             return control;

@@ -19,7 +19,7 @@ namespace obtelor.tests
                 ComboBox filter = w.get<ComboBox>("tabs_filter_comboBox");
                 Assert.Equal(7, filter.Items.Count);
                 Assert.Equal("Основные настройки", filter.Items[0]);
-                Assert.Equal("Все вкладки", filter.Items[6]);
+                Assert.Equal("Все", filter.Items[6]);
                 Assert.Equal("Прочитать все", w.get<Button>("read_all_over_transport_button").Text);
                 Assert.Contains("car1", w.get<ComboBox>("rennorio_name_comboBox").Items.Cast<object>().Select(o => o.ToString()));
             }
