@@ -176,5 +176,27 @@ namespace obtelor.tests
                 Assert.True(w.get<CheckBox>("output3_config_use_timer_checkBox").Checked);
             }
         }
+
+        [Fact]
+        public void show_command_shows_what_a_send_button_would_send_and_sends_nothing()
+        {
+            using (main_window w = connected())
+            {
+                w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 250;
+                Button send = w.show<Button>("gps_storing_sms_button");
+                ContextMenuStrip menu = w.get<ContextMenuStrip>("show_contextMenuStrip");
+                typeof(ContextMenuStrip).GetMethod("SetSourceControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(menu, new object[] { send });
+                int mark = tracker_stub.log_mark();
+                string shown = null;
+                var seen = main_window.on_dialog<obtelor.dialogs.show_command_test>(d => shown = d.CommandString);
+                menu.Show(send, new System.Drawing.Point(1, 1));
+                w.get<ToolStripMenuItem>("show_command_toolStripMenuItem").PerformClick();
+                w.wait_job();
+                Assert.Single(seen);
+                Assert.Equal("#TT00250;", shown);
+                Assert.Equal("serial_port", Properties.Settings.Default.transport_type);
+                Assert.Empty(tracker_stub.received_since(mark).Where(c => c != "#IM;"));
+            }
+        }
     }
 }
