@@ -51,7 +51,7 @@ namespace obtelor
             {
                 if (globals.connection == null)
                 {
-                    globals.CreateConnection("");
+                    globals.CreateConnection(device_phone);
                     // True only when this form opened the connection, so closing the form closes
                     // only a connection it created.
                     is_created_connection = globals.connection != null;
