@@ -223,7 +223,7 @@ namespace obtelor {
         public void AddNewDeviceFile(device_config cfg) {
             // The device name becomes the file name unchanged, so characters invalid in paths make
             // the write fail silently.
-            AddNewDeviceFile(cfg, StorageDirectory + "\\" + cfg.GetValue(device_config.Parameter.name) + ".xml");
+            AddNewDeviceFile(cfg, StorageDirectory + "/" + cfg.GetValue(device_config.Parameter.name) + ".xml");
         }
 
         public void DeleteDevice(string name) {
@@ -246,7 +246,7 @@ namespace obtelor {
         /// <param name="dev_name">Имя устройства, конфугурация которого связанна с файлом</param>
         private void DeleteDeviceFile(string dev_name) {
             try {
-                string file_name = StorageDirectory + "\\" + dev_name + ".xml";
+                string file_name = StorageDirectory + "/" + dev_name + ".xml";
                 System.IO.File.Delete(file_name);
             } catch { }
         }

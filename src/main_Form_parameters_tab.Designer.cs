@@ -657,7 +657,7 @@ namespace obtelor {
                         current_device.SetValue(device_config.Parameter.imei, "");
                         rennorio_imei_textBox.Text = "";
                     } else {
-                        rennorio_imei_textBox.Text = current_device.GetValue(device_config.Parameter.imei);
+                        rennorio_imei_textBox.Text = xml_storage.GetInstance().GetDeviceConfig(current_device.GetValue(device_config.Parameter.name)).GetValue(device_config.Parameter.imei);
                     }
                 }
             } catch {
