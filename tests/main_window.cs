@@ -44,6 +44,8 @@ namespace obtelor.tests
             s.is_show_complete_commands_number = false;
             s.transport_type = transport;
             s.serial_port_name = port;
+            s.serial_port_speed = 115200;
+            s.is_show_bottom_command_window = true;
             s.settings_filter_name = "all";
 
             form = new main_Form();
