@@ -800,9 +800,8 @@ namespace obtelor
 
               if (!String.IsNullOrEmpty(res))
               {
-                // This call runs on the polling thread and touches the form and MessageBox from
-                // outside the UI thread.
-                UpdateValueIMEI(res, false);
+                // The form and MessageBox are touched on the UI thread, not on the polling thread.
+                BeginInvoke((Action)(() => UpdateValueIMEI(res, false)));
               }
               // StopWorking must follow each successful IsStartWorking, or the background worker
               // waits forever in its start loop.
