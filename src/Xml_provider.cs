@@ -110,6 +110,14 @@ namespace obtelor {
             return res;
         }
 
+        /// <summary>
+        /// Значение атрибута или пустая строка, если атрибута нет
+        /// </summary>
+        public static string GetAttribute(XmlNode node, string name) {
+            XmlAttribute attr = FindAttribute(node, name);
+            return attr == null ? "" : attr.Value;
+        }
+
         public XmlElement CreateElement(string name) {
             XmlElement elm = null;
             #region Создаем элемент

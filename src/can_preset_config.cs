@@ -22,7 +22,7 @@ namespace obtelor {
 					foreach (XmlNode node in xmlp.GetRootNodes()) {
 						foreach (XmlNode preset in xml_provider.FindNodes(node, "preset")) {
 							CanPresetRecord rec = new CanPresetRecord();
-							rec.name = internet_predefined_config.GetAttribute(preset, "name");
+							rec.name = xml_provider.GetAttribute(preset, "name");
 							CanPreset.Add(rec);
 						}
 					}

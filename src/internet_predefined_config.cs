@@ -34,18 +34,18 @@ namespace obtelor {
 					foreach (XmlNode node in xmlp.GetRootNodes()) {
 						foreach (XmlNode apn in xml_provider.FindNodes(node, "apn")) {
 							RecordAPN rec = new RecordAPN();
-							rec.name = GetAttribute(apn, "name");
-							rec.apn = GetAttribute(apn, "apn");
-							rec.login = GetAttribute(apn, "login");
-							rec.password = GetAttribute(apn, "password");
-							rec.ussd = GetAttribute(apn, "ussd");
+							rec.name = xml_provider.GetAttribute(apn, "name");
+							rec.apn = xml_provider.GetAttribute(apn, "apn");
+							rec.login = xml_provider.GetAttribute(apn, "login");
+							rec.password = xml_provider.GetAttribute(apn, "password");
+							rec.ussd = xml_provider.GetAttribute(apn, "ussd");
 							APNList.Add(rec);
 						}
 						foreach (XmlNode server in xml_provider.FindNodes(node, "server")) {
 							RecordServer rec = new RecordServer();
-							rec.name = GetAttribute(server, "name");
-							rec.ip = GetAttribute(server, "ip");
-							int.TryParse(GetAttribute(server, "port_tcp"), out rec.portTCP);
+							rec.name = xml_provider.GetAttribute(server, "name");
+							rec.ip = xml_provider.GetAttribute(server, "ip");
+							int.TryParse(xml_provider.GetAttribute(server, "port_tcp"), out rec.portTCP);
 							ServerList.Add(rec);
 						}
 					}
@@ -60,14 +60,6 @@ namespace obtelor {
 				self = new internet_predefined_config();
 			}
 			return self;
-		}
-
-		/// <summary>
-		/// Значение атрибута или пустая строка, если атрибута нет
-		/// </summary>
-		public static string GetAttribute(XmlNode node, string name) {
-			XmlAttribute attr = xml_provider.FindAttribute(node, name);
-			return attr == null ? "" : attr.Value;
 		}
 	}
 }

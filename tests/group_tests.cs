@@ -183,13 +183,10 @@ namespace obtelor.tests
             using (main_window w = connected())
             {
                 w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 250;
-                Button send = w.show<Button>("gps_storing_sms_button");
-                ContextMenuStrip menu = w.get<ContextMenuStrip>("show_contextMenuStrip");
-                typeof(ContextMenuStrip).GetMethod("SetSourceControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(menu, new object[] { send });
                 int mark = tracker_stub.log_mark();
                 string shown = null;
                 var seen = main_window.on_dialog<obtelor.dialogs.show_command_test>(d => shown = d.CommandString);
-                menu.Show(send, new System.Drawing.Point(1, 1));
+                w.right_click("gps_storing_sms_button", "show_contextMenuStrip");
                 w.get<ToolStripMenuItem>("show_command_toolStripMenuItem").PerformClick();
                 w.wait_job();
                 Assert.Single(seen);

@@ -115,6 +115,22 @@ namespace obtelor.tests
             f.DialogResult = DialogResult.OK;
         }
 
+        /// <summary>The text of a message box (Mono keeps it in a field of its form).</summary>
+        public static string msgbox_text(Form f)
+        {
+            return (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>Opens a button's context menu as a right click does, with the button as its source.</summary>
+        public ContextMenuStrip right_click(string button, string menu)
+        {
+            Button b = show<Button>(button);
+            ContextMenuStrip m = get<ContextMenuStrip>(menu);
+            typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { b });
+            m.Show(b, new System.Drawing.Point(1, 1));
+            return m;
+        }
+
         /// <summary>The bottom list of the main window, as text.</summary>
         public List<string> work_result()
         {

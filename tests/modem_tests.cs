@@ -86,7 +86,7 @@ namespace obtelor.tests
             using (main_window w = serial_tests.with_tracker(transport: "csd", port: Path.Combine(tracker_stub.dir, modem), phone: tracker_phone))
             {
                 string text = null;
-                var seen = main_window.on_dialog(f => f.Text == "Ошибка", f => text = (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                var seen = main_window.on_dialog(f => f.Text == "Ошибка", f => text = main_window.msgbox_text(f));
                 w.click("connect_button");
                 main_window.wait_for(() => seen.Count == 1, 30000);
                 Assert.Equal(error, text);

@@ -92,12 +92,8 @@ namespace obtelor.tests
             {
                 w.connect();
                 w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 44;
-                Button ask = w.show<Button>("gps_storing_send_button");
-                ContextMenuStrip menu = w.get<ContextMenuStrip>("show_compare_contextMenuStrip");
                 var seen = main_window.on_dialog<show_config_verify_result_dialog>();
-                // a right click on the button opens its menu with the button as the source
-                typeof(ContextMenuStrip).GetMethod("SetSourceControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(menu, new object[] { ask });
-                menu.Show(ask, new Point(1, 1));
+                w.right_click("gps_storing_send_button", "show_compare_contextMenuStrip");
                 w.get<ToolStripMenuItem>("compare_toolStripMenuItem").PerformClick();
                 w.wait_job();
                 Assert.Single(seen);

@@ -7,11 +7,6 @@ namespace obtelor.tests
 {
     public class tracker_list_tests
     {
-        static string msgbox_text(Form f)
-        {
-            return (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-        }
-
         static System.Collections.Generic.IEnumerable<Control> all(Control c)
         {
             foreach (Control x in c.Controls)
@@ -74,14 +69,14 @@ namespace obtelor.tests
                     d.Controls.Find("firmware_version_textBox", true)[0].Text = "1.12.0.0";
                     ((Button)d.Controls.Find("add_button", true)[0]).PerformClick();
                     main_window.wait_for(() => refused.Count == 1);
-                    Assert.Equal("Не задано имя трекера", msgbox_text(refused[0]));
+                    Assert.Equal("Не задано имя трекера", main_window.msgbox_text(refused[0]));
                     d.Controls.Find("name_textBox", true)[0].Text = "car1";
                     ((Button)d.Controls.Find("add_button", true)[0]).PerformClick();
                 });
                 var exists = main_window.on_dialog(f => f.Text == "Внимание");
                 w.click("new_tracker_button");
                 main_window.wait_for(() => exists.Count == 1);
-                Assert.Equal("Трекер с именем \"car1\" уже существует", msgbox_text(exists[0]));
+                Assert.Equal("Трекер с именем \"car1\" уже существует", main_window.msgbox_text(exists[0]));
                 Assert.Single(w.get<ComboBox>("rennorio_name_comboBox").Items);
             }
         }
