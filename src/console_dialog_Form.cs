@@ -91,10 +91,14 @@ namespace obtelor
             // Also runs on Enter, since send_button is the AcceptButton. The text goes out as
             // UTF-8 bytes exactly as typed, with nothing appended.
             EnableControls(false);
-            // locker keeps a write from interleaving with the read in read_timer_Tick.
+            // locker keeps a write from interleaving with the read in read_timer_Tick. With no
+            // connection nothing is written.
             lock (locker)
             {
-                globals.connection.Write(new List<byte>(Encoding.UTF8.GetBytes(command_textBox.Text.ToCharArray())));
+                if (globals.connection != null)
+                {
+                    globals.connection.Write(new List<byte>(Encoding.UTF8.GetBytes(command_textBox.Text.ToCharArray())));
+                }
             }
             EnableControls(true);
 

@@ -561,8 +561,13 @@ namespace obtelor
                         if (is_add_new)
                         {
                             // After storing, the name list is rebuilt and the first entry is
-                            // selected, not necessarily the one just loaded.
+                            // selected, not necessarily the one just loaded. A loaded tracker
+                            // that replaces the current one drops its unsaved change.
                             xml_storage.GetInstance().SetDeviceConfig(newDC);
+                            if (new_name == current_device.GetValue(device_config.Parameter.name))
+                            {
+                                current_device.IsConfigChanged = false;
+                            }
                             this.InitRENNORIODeviceConfigPart();
                         }
                     }

@@ -659,7 +659,9 @@ namespace obtelor
           }
           foreach (KeyValuePair<obtelor.device_config.Parameter, string> kv in result)
           {
-            current_device.SetValue(kv.Key, kv.Value);
+            // The IMEI is stored by UpdateValueIMEI only when the user accepts it.
+            if (kv.Key != device_config.Parameter.imei)
+              current_device.SetValue(kv.Key, kv.Value);
           }
         }
         catch
@@ -797,15 +799,16 @@ namespace obtelor
             if (globals.IsStartWorking())
             {
               string res = SendCommandAndWaitResponse("#IM;", "IMO");
+              // StopWorking must follow each successful IsStartWorking, or the background worker
+              // waits forever in its start loop. It comes before the question, as the UI thread
+              // may itself be waiting for the connection.
+              globals.StopWorking();
 
               if (!String.IsNullOrEmpty(res))
               {
-                // The form and MessageBox are touched on the UI thread, not on the polling thread.
-                BeginInvoke((Action)(() => UpdateValueIMEI(res, false)));
+                // The form and MessageBox are touched on the UI thread, and the poll waits for the answer.
+                Invoke((Action)(() => UpdateValueIMEI(res, false)));
               }
-              // StopWorking must follow each successful IsStartWorking, or the background worker
-              // waits forever in its start loop.
-              globals.StopWorking();
             }
             t.Start();
           }
@@ -1122,14 +1125,13 @@ namespace obtelor
         try
         {
           ThreadWorkResult r = (ThreadWorkResult)e.Result;
-          // Data is applied only when something was read; the verify flag stays set if the read
-          // returned nothing.
+          // Data is applied only when something was read; the verify flag is cleared in the
+          // finally block whatever the read returned.
           if ((r.data != null) && (r.data.Count > 0))
           {
             if (isVerifyOnly)
             {
               VerifyConfig(r.data);
-              isVerifyOnly = false;
             }
             else
             {
@@ -1160,6 +1162,7 @@ namespace obtelor
       }
       finally
       {
+        isVerifyOnly = false;
         try
         {
           ThreadWorkResult r = (ThreadWorkResult)e.Result;

@@ -292,7 +292,8 @@ namespace obtelor
 										"!", localization.GetInstance().GetName(localization.name.information),
 										MessageBoxButtons.OK, MessageBoxIcon.Information);
 									// The device section is rebuilt so the combo box no longer
-									// lists the deleted tracker.
+									// lists the deleted tracker, which is not offered for saving.
+									current_device.IsConfigChanged = false;
 									InitRENNORIODeviceConfigPart(true);
 								}
 								else

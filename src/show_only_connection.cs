@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Windows.Forms;
 using obtelor.dialogs;
 
 namespace obtelor
@@ -25,8 +27,8 @@ namespace obtelor
         }
 
         /// <summary>
-        /// Decodes the bytes as UTF-8 and shows them in a modal dialog, which blocks the caller
-        /// until closed. Any error is swallowed, so nothing reaches the caller.
+        /// Decodes the bytes as UTF-8 and shows them in a modal dialog on the UI thread, which
+        /// blocks the caller until closed. Any error is swallowed, so nothing reaches the caller.
         /// </summary>
         public override void Write(List<byte> data)
         {
@@ -34,12 +36,15 @@ namespace obtelor
             {
                 string str = Encoding.UTF8.GetString(data.ToArray());
 
-                using (show_command_test scDlg = new show_command_test())
+                Application.OpenForms[0].Invoke((Action)(() =>
                 {
-                    scDlg.CommandString = str;
-                    scDlg.Focus();
-                    scDlg.ShowDialog();
-                }
+                    using (show_command_test scDlg = new show_command_test())
+                    {
+                        scDlg.CommandString = str;
+                        scDlg.Focus();
+                        scDlg.ShowDialog();
+                    }
+                }));
             }
             catch
             {}

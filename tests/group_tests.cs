@@ -94,7 +94,7 @@ namespace obtelor.tests
                 Assert.Equal("#IM;", got[0]);
                 Assert.Equal("#DEFAULT " + tracker_stub.imei + ";", got[1]);
                 Assert.Contains("#TT?;", got.Skip(2));
-                Assert.Equal("00300", tracker_stub.holds("TT"));
+                Assert.Equal("300", tracker_stub.holds("TT"));
                 Assert.Equal(300, w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value);
             }
         }

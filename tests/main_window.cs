@@ -19,6 +19,7 @@ namespace obtelor.tests
     {
         public readonly main_Form form;
         public readonly string folder;
+        static readonly List<System.Windows.Forms.Timer> dialog_timers = new List<System.Windows.Forms.Timer>();
 
         public main_window(string transport = "serial_port", string port = "", Action<string> prepare = null)
         {
@@ -81,18 +82,21 @@ namespace obtelor.tests
         }
 
         /// <summary>
-        /// Answers the next modal window that matches when it opens (ShowDialog pumps the timer): runs the action on it,
+        /// Answers the next modal window that matches when it opens (ShowDialog pumps the timer), or each one with every: runs the action on it,
         /// then closes it unless the action has answered it. Returns what was seen, for the test to check after the window has gone.
+        /// What is still waiting ends with the window.
         /// </summary>
-        public static List<Form> on_dialog(Func<Form, bool> match, Action<Form> action = null)
+        public static List<Form> on_dialog(Func<Form, bool> match, Action<Form> action = null, bool every = false)
         {
             List<Form> seen = new List<Form>();
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            dialog_timers.Add(t);
             t.Interval = 50;
             t.Tick += (s, e) => {
                 Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && match(f));
                 if (dlg != null) {
-                    t.Stop();
+                    if (!every)
+                        t.Stop();
                     seen.Add(dlg);
                     if (action != null)
                         action(dlg);
@@ -177,6 +181,8 @@ namespace obtelor.tests
 
         public void Dispose()
         {
+            dialog_timers.ForEach(t => t.Dispose());
+            dialog_timers.Clear();
             globals.CloseConnection();
             Mutex m = get<Mutex>("m");
             form.Dispose();

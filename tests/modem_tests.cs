@@ -32,7 +32,7 @@ namespace obtelor.tests
                 w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 111;
                 w.click("gps_storing_sms_button");
                 w.wait_job();
-                Assert.Equal("00111", tracker_stub.holds("TT"));
+                Assert.Equal("111", tracker_stub.holds("TT"));
                 Assert.Contains(w.work_result(), line => line.StartsWith("#TT00111;") && line.Contains("успешно"));
                 Assert.Null(globals.connection);
             }
@@ -73,8 +73,25 @@ namespace obtelor.tests
                 });
                 w.get<ToolStripMenuItem>("commands_toolStripMenuItem").PerformClick();
                 Assert.Single(seen);
-                Assert.Equal("IR00077;", replies);
+                Assert.Equal("IR77;", replies);
                 Assert.Null(globals.connection);
+            }
+        }
+
+        [Fact]
+        public void send_in_a_console_without_a_connection_writes_nothing()
+        {
+            using (main_window w = serial_tests.with_tracker(transport: "show_only"))
+            {
+                System.Exception error = null;
+                var seen = main_window.on_dialog<console_dialog_Form>(d => {
+                    d.Controls.Find("command_textBox", true)[0].Text = "#IR?;";
+                    try { ((Button)d.Controls.Find("send_button", true)[0]).PerformClick(); }
+                    catch (System.Exception ex) { error = ex; }
+                });
+                w.get<ToolStripMenuItem>("commands_toolStripMenuItem").PerformClick();
+                Assert.Single(seen);
+                Assert.Null(error);
             }
         }
 

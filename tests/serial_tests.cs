@@ -34,6 +34,21 @@ namespace obtelor.tests
         }
 
         [Fact]
+        public void an_imei_that_the_user_rejects_is_not_stored()
+        {
+            using (main_window w = with_tracker())
+            {
+                Properties.Settings.Default.is_ask_if_imei_changed = true;
+                w.get<TextBox>("rennorio_imei_textBox").Text = "111111111111111";
+                var asked = main_window.on_dialog(f => f.Text == "Внимание", f => f.DialogResult = DialogResult.Cancel, every: true);
+                w.connect();
+                Assert.NotEmpty(asked);
+                Assert.Equal("111111111111111", w.get<TextBox>("rennorio_imei_textBox").Text);
+                Assert.Equal("111111111111111", w.device.GetValue(device_config.Parameter.imei));
+            }
+        }
+
+        [Fact]
         public void read_all_shows_the_trackers_values_and_the_progress()
         {
             using (main_window w = with_tracker())
@@ -58,7 +73,7 @@ namespace obtelor.tests
                 w.get<TextBox>("apn_textBox").Text = "sent.apn";
                 w.click("send_all_over_transport_button");
                 w.wait_job();
-                Assert.Equal("00077", tracker_stub.holds("TT"));
+                Assert.Equal("77", tracker_stub.holds("TT"));
                 Assert.Equal("\"sent.apn\",\"\",\"\"", tracker_stub.holds("AP"));
             }
         }
@@ -80,7 +95,7 @@ namespace obtelor.tests
                 w.click("verify_config_button");
                 w.wait_job();
                 Assert.Single(seen);
-                Assert.Equal("00300", row[1]);
+                Assert.Equal("300", row[1]);
             }
         }
 
@@ -103,7 +118,27 @@ namespace obtelor.tests
                 w.click("gps_storing_sms_button");
                 w.wait_job();
                 main_window.wait_for(() => verified.Count == 1);
-                Assert.Equal("00044", tracker_stub.holds("TT"));
+                Assert.Equal("Несовпадений не найдено", main_window.msgbox_text(verified[0]));
+                Assert.Equal("44", tracker_stub.holds("TT"));
+            }
+        }
+
+        [Fact]
+        public void after_a_send_that_has_no_read_form_the_next_ask_loads_the_value()
+        {
+            using (main_window w = with_tracker())
+            {
+                w.connect();
+                Properties.Settings.Default.is_auto_verification = true;
+                w.show<TextBox>("pin_code_textBox").Text = "1234";
+                w.click("pin_code_send_button");
+                w.wait_job();
+                tracker_stub.send("#TT00120;");
+                var compared = main_window.on_dialog<show_config_verify_result_dialog>();
+                w.click("gps_storing_send_button");
+                w.wait_job();
+                Assert.Empty(compared);
+                Assert.Equal(120, w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value);
             }
         }
 

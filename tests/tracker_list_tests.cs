@@ -84,11 +84,7 @@ namespace obtelor.tests
         [Fact]
         public void selecting_a_tracker_saves_the_changes_and_loads_the_other()
         {
-            using (main_window w = new main_window(prepare: folder => {
-                Directory.CreateDirectory(Path.Combine(folder, "storage"));
-                File.WriteAllText(Path.Combine(folder, "storage", "a.xml"), "<device><name value=\"a\" /><gps_storing_interval value=\"11\" /></device>");
-                File.WriteAllText(Path.Combine(folder, "storage", "b.xml"), "<device><name value=\"b\" /><gps_storing_interval value=\"22\" /></device>");
-            }))
+            using (main_window w = two_trackers())
             {
                 ComboBox names = w.get<ComboBox>("rennorio_name_comboBox");
                 names.SelectedItem = "a";
@@ -121,6 +117,58 @@ namespace obtelor.tests
                 main_window.wait_for(() => done.Count == 1);
                 Assert.False(File.Exists(file));
                 Assert.Empty(w.get<ComboBox>("rennorio_name_comboBox").Items);
+            }
+        }
+
+        static bool asks_to_save(Form f)
+        {
+            return f.Text == "Внимание" && main_window.msgbox_text(f).Contains("Сохранить изменения?");
+        }
+
+        static main_window two_trackers()
+        {
+            return new main_window(prepare: folder => {
+                Directory.CreateDirectory(Path.Combine(folder, "storage"));
+                File.WriteAllText(Path.Combine(folder, "storage", "a.xml"), "<device><name value=\"a\" /><gps_storing_interval value=\"11\" /></device>");
+                File.WriteAllText(Path.Combine(folder, "storage", "b.xml"), "<device><name value=\"b\" /><gps_storing_interval value=\"22\" /></device>");
+            });
+        }
+
+        [Fact]
+        public void a_deleted_tracker_with_a_change_is_not_saved_again()
+        {
+            using (main_window w = two_trackers())
+            {
+                w.get<ComboBox>("rennorio_name_comboBox").SelectedItem = "a";
+                w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 33;
+                var asked = main_window.on_dialog(asks_to_save, main_window.ok);
+                main_window.on_dialog(f => f.Text == "Внимание", main_window.ok);
+                main_window.on_dialog<ask_keyword_before_delete>(d => { d.Controls.Find("keyword_textBox", true)[0].Text = "1234567890"; main_window.ok(d); });
+                var done = main_window.on_dialog(f => f.Text == "Информация");
+                w.click("del_tracker_button");
+                main_window.wait_for(() => done.Count == 1);
+                main_window.pump(200);
+                Assert.Empty(asked);
+                Assert.False(File.Exists(Path.Combine(w.folder, "storage", "a.xml")));
+                Assert.Equal(new[] { "b" }, w.get<ComboBox>("rennorio_name_comboBox").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void a_loaded_file_replaces_the_selected_trackers_unsaved_change()
+        {
+            using (main_window w = two_trackers())
+            {
+                w.get<ComboBox>("rennorio_name_comboBox").SelectedItem = "a";
+                w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 33;
+                File.WriteAllText(Path.Combine(w.folder, "a_copy.xml"), "<device><name value=\"a\" /><gps_storing_interval value=\"66\" /></device>");
+                answer_file_dialog(Path.Combine(w.folder, "a_copy.xml"));
+                var asked = main_window.on_dialog(asks_to_save, main_window.ok);
+                main_window.on_dialog(f => f.Text == "Внимание" && main_window.msgbox_text(f).Contains("Заменить"), f => f.DialogResult = DialogResult.Yes);
+                w.get<ToolStripMenuItem>("load_toolStripMenuItem").PerformClick();
+                main_window.pump(200);
+                Assert.Empty(asked);
+                Assert.Contains("<gps_storing_interval value=\"66\"", File.ReadAllText(Path.Combine(w.folder, "storage", "a.xml")));
             }
         }
 

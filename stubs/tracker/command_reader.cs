@@ -1,6 +1,8 @@
 // Part of the stand-in tracker: cuts the bytes received into commands, "#" up to a ";" that is not
-// escaped as "\;" (an event SMS text may hold one).
+// escaped as "\;" (an event SMS text may hold one). A "#" inside quotes (a USSD request) is part of
+// the command.
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace stubs
@@ -19,7 +21,7 @@ namespace stubs
             List<string> bodies = new List<string>();
             foreach (char c in text)
             {
-                if (c == '#')
+                if (c == '#' && pending.ToString().Count(q => q == '"') % 2 == 0)
                     pending.Clear().Append(c);
                 else if (pending.Length > 0 && c == ';' && pending[pending.Length - 1] != '\\')
                 {

@@ -17,6 +17,7 @@ namespace stubs
         readonly string state_file;
         readonly Dictionary<string, string> settings = new Dictionary<string, string>();
         readonly object locker = new object();
+        static readonly string[] zero_padded = { "TT", "IR", "IC", "DN", "DX", "AX", "GSMT" };
 
         public tracker_device(string imei, string version, string state_file)
         {
@@ -36,16 +37,16 @@ namespace stubs
             settings["TC"] = "\"TCP\",\"\",\"9000\"";
             for (int i = 0; i <= 4; i++) settings["OP" + i] = "";
             for (int i = 0; i <= 3; i++) settings["OS" + i] = "0";
-            settings["TT"] = "00300";
-            settings["IR"] = "00060";
-            settings["IC"] = "000";
+            settings["TT"] = "300";
+            settings["IR"] = "60";
+            settings["IC"] = "0";
             settings["CNUM"] = "";
             settings["INTR "] = "0";
-            settings["DN"] = "0000";
-            settings["DX"] = "0000";
-            settings["AX"] = "000";
+            settings["DN"] = "0";
+            settings["DX"] = "0";
+            settings["AX"] = "0";
             settings["TCPCONF"] = "0 0";
-            settings["GSMT"] = "000";
+            settings["GSMT"] = "0";
             settings["BAT_EVENT "] = "0";
             settings["EPWR_EVENT "] = "0";
             settings["GSD_EVENT "] = "0";
@@ -161,7 +162,9 @@ namespace stubs
             string match = settings.Keys.Where(k => body.StartsWith(k) && !k.StartsWith("OWTR_ID")).OrderByDescending(k => k.Length).FirstOrDefault();
             if (match == null)
                 return "E;";
-            settings[match] = body.Substring(match.Length);
+            string written = body.Substring(match.Length);
+            // The program pads these numbers with zeros; the tracker keeps the number itself
+            settings[match] = zero_padded.Contains(match) && written.Length > 0 && written.All(char.IsDigit) ? int.Parse(written).ToString() : written;
             return match.TrimEnd() + "O;";
         }
 
