@@ -158,13 +158,15 @@ namespace obtelor {
 					this.config_saveFileDialog.FileName = this.current_device.GetValue(device_config.Parameter.name);
 					DialogResult result = this.config_saveFileDialog.ShowDialog();
 					// Only a confirmed dialog writes the file; any exception, including a failed
-					// write, is swallowed silently.
+					// write, is reported to the user.
 					if (result == DialogResult.Yes || result == DialogResult.OK) {
 						xml_storage.GetInstance().AddNewDeviceFile(this.current_device, this.config_saveFileDialog.FileName);
 					}
 				}
 			}
-			catch {}
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message, localization.GetInstance().GetName(localization.name.error), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 		// Load config to programm
 		private void load_toolStripMenuItem_Click(object sender, EventArgs e) {

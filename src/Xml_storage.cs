@@ -205,20 +205,18 @@ namespace obtelor {
         /// not replaced, which is why SetDeviceConfig deletes the old file first.
         /// </summary>
         public void AddNewDeviceFile(device_config cfg, string full_path_with_name) {
-            try {
-                using (xml_provider prov = new xml_provider(full_path_with_name, MainTag, true)) {
-                    XmlElement elem;
-                    foreach (KeyValuePair<device_config.Parameter, string> item in cfg.Parameters) {
-                        // The enum value indexes the name cache, so a key outside none..label_only
-                        // throws and the catch stops writing the remaining parameters.
-                        elem = prov.CreateElement(paramerets_str[(int)item.Key]);
-                        if (elem != null) {
-                            elem.SetAttribute("value", item.Value);
-                            prov.AddElementToRootNode(elem);
-                        }
+            using (xml_provider prov = new xml_provider(full_path_with_name, MainTag, true)) {
+                XmlElement elem;
+                foreach (KeyValuePair<device_config.Parameter, string> item in cfg.Parameters) {
+                    // The enum value indexes the name cache, so a key outside none..label_only
+                    // throws, which stops writing the remaining parameters.
+                    elem = prov.CreateElement(paramerets_str[(int)item.Key]);
+                    if (elem != null) {
+                        elem.SetAttribute("value", item.Value);
+                        prov.AddElementToRootNode(elem);
                     }
                 }
-            } catch { }
+            }
         }
         public void AddNewDeviceFile(device_config cfg) {
             // The device name becomes the file name unchanged, so characters invalid in paths make

@@ -523,9 +523,9 @@ namespace obtelor
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                System.Windows.Forms.MessageBox.Show(ex.Message, localization.GetInstance().GetName(localization.name.error), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 

@@ -213,6 +213,10 @@ namespace obtelor.tests
                 answer_file_dialog(export);
                 w.get<ToolStripMenuItem>("save_as_toolStripMenuItem").PerformClick();
                 Assert.Contains("<gps_storing_interval value=\"555\"", File.ReadAllText(export));
+                answer_file_dialog(Path.Combine(w.folder, "missing", "export.xml"));
+                var failed = main_window.on_dialog(f => f.Text == "Ошибка");
+                w.get<ToolStripMenuItem>("save_as_toolStripMenuItem").PerformClick();
+                Assert.Single(failed);
 
                 File.WriteAllText(Path.Combine(w.folder, "other.xml"), "<device><name value=\"other\" /><gps_storing_interval value=\"66\" /></device>");
                 answer_file_dialog(Path.Combine(w.folder, "other.xml"));
