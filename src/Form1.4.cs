@@ -283,7 +283,7 @@ namespace obtelor
 
                     // The stored flag is inverted on load. A true deidentification level selects
                     // the high button, and false selects the low button.
-                    car_driver_deidentification_low_radioButton.Checked = !(GetNewControlValue(cur_cfg, device_config.Parameter.car_driver_deidentification_level, car_driver_deidentification_low_radioButton.Checked));
+                    car_driver_deidentification_low_radioButton.Checked = !(GetNewControlValue(cur_cfg, device_config.Parameter.car_driver_deidentification_level, car_driver_deidentification_hi_radioButton.Checked));
                     car_driver_deidentification_hi_radioButton.Checked = !(car_driver_deidentification_low_radioButton.Checked);
 
                     rom_read_only_checkBox.Checked = GetNewControlValue(cur_cfg, device_config.Parameter.rom_read_only, rom_read_only_checkBox.Checked);
