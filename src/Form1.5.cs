@@ -88,7 +88,7 @@ namespace obtelor
             {
                 // This parse happens inside the try. Overflow, an empty string or bad characters
                 // all fall through to false.
-                int val_id = int.Parse(val_id_str, System.Globalization.NumberStyles.HexNumber);
+                long val_id = long.Parse(val_id_str, System.Globalization.NumberStyles.HexNumber);
                 string address_length = current_device.GetValue(device_config.Parameter.can_address_length);
                 if (address_length != null)
                 {
