@@ -225,7 +225,7 @@ namespace obtelor
                         UpdateValueIMEI(result[device_config.Parameter.imei], is_say_good);
                     }
                     foreach (KeyValuePair<device_config.Parameter, string> pair in result) {
-                        current_device.SetValue(pair.Key, pair.Value);
+                        current_device.SetValue(pair.Key, pair.Key == device_config.Parameter.imei ? rennorio_imei_textBox.Text : pair.Value);
                     }
                 } catch { }
             } finally {
@@ -368,9 +368,9 @@ namespace obtelor
                             // The value starts three characters after the marker, so for "IMO123;"
                             // at index 0 the result is "123".
                             string imei = str.ToString().Substring(index + 3, index_end - (index + 3));
-                            // Called from the polling thread, not the UI thread, and with no "all
+                            // Passed to the UI thread from the polling thread, with no "all
                             // good" message.
-                            UpdateValueIMEI(imei, false);
+                            BeginInvoke((MethodInvoker)delegate { UpdateValueIMEI(imei, false); });
                             break;
                         }
                     }
@@ -530,13 +530,15 @@ namespace obtelor
         //Этот тред завершен
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             try {
+                bool verify_only = isVerifyOnly;
+                isVerifyOnly = false;
                 // If DoWork failed before setting e.Result, this cast yields null, the next access
                 // throws and the empty catch skips straight to the finally block.
                 ThreadWorkResult result_condition = (ThreadWorkResult)e.Result;
                 if (result_condition.data != null && result_condition.data.Count > 0) {
-                    // The verify flag is consumed here, so the next completed read is applied to
+                    // The verify flag was consumed above, so the next completed read is applied to
                     // the form again.
-                    if (isVerifyOnly) {
+                    if (verify_only) {
                         VerifyConfig(result_condition.data);
                         isVerifyOnly = false;
                     } else {
