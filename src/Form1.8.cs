@@ -673,7 +673,7 @@ namespace obtelor
                         if( IsInputParametersValid() )
                         {
                             SaveConfig();
-                            result = true;
+                            result = !current_device.IsConfigChanged;
                         }
                     }
                 }
@@ -773,7 +773,10 @@ namespace obtelor
                     MessageBox.Show( localization.GetInstance().GetName( localization.name.configSaved ), localization.GetInstance().GetName( localization.name.information ), MessageBoxButtons.OK, MessageBoxIcon.Information );
                 }
             }
-            catch { }
+            catch( Exception ex )
+            {
+                MessageBox.Show( ex.Message, localization.GetInstance().GetName( localization.name.error ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+            }
         }
 
         /// <summary>
