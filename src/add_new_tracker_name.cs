@@ -178,6 +178,13 @@ namespace obtelor
                             // ';' may arrive in separate chunks; the echo of the sent command also
                             // contains "VER".
                             int ind = pkt.IndexOf("VER");
+                            // A complete "VER" entry with nothing before its ';' is the echo and
+                            // is skipped.
+                            while (ind >= 0 && pkt.IndexOf(";", ind) > 0 &&
+                                   pkt.Substring(ind + 3, pkt.IndexOf(";", ind) - (ind + 3)).Trim().Length == 0)
+                            {
+                                ind = pkt.IndexOf("VER", ind + 3);
+                            }
                             if (ind >= 0)
                             {
                                 int ind_end = pkt.IndexOf(";", ind);
