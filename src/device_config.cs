@@ -660,11 +660,12 @@ namespace obtelor
 
 		#region Destructor
 		/// <summary>
-		/// The finalizer clears the dictionary too, which holds only managed strings.
+		/// The finalizer only drops this instance's reference to the dictionary, which holds only
+		/// managed strings and may still be shared with another holder.
 		/// </summary>
 		~device_config()
 		{
-			Close();
+			parameters = null;
 		}
 		#endregion
 
