@@ -672,7 +672,7 @@ namespace obtelor
 
                     // This parameter is inverted: a stored "1" selects the high level, and
                     // anything else selects the low level.
-                    car_driver_deidentification_low_radioButton.Checked = !GetNewControlValue(cur_cfg, device_config.Parameter.car_driver_deidentification_level, car_driver_deidentification_low_radioButton.Checked);
+                    car_driver_deidentification_low_radioButton.Checked = !GetNewControlValue(cur_cfg, device_config.Parameter.car_driver_deidentification_level, car_driver_deidentification_hi_radioButton.Checked);
                     car_driver_deidentification_hi_radioButton.Checked = !car_driver_deidentification_low_radioButton.Checked;
                     rom_read_only_checkBox.Checked = GetNewControlValue(cur_cfg, device_config.Parameter.rom_read_only, rom_read_only_checkBox.Checked);
                     work_mode_sleep_on_radioButton.Checked = GetNewControlValue(cur_cfg, device_config.Parameter.sleep_mode_on_off, work_mode_sleep_on_radioButton.Checked);
