@@ -470,8 +470,8 @@ namespace obtelor
         }
 
         /// <summary>
-        /// Drains the parameters copy one command at a time. It ends at the first null from
-        /// CreateCommand, which also happens when a branch used up keys but produced no text.
+        /// Drains the parameters copy one command at a time. A call that used up keys but
+        /// produced no text is skipped; building ends when no keys remain or a call removes none.
         /// </summary>
         private void MakeCommandsList()
         {
@@ -479,8 +479,15 @@ namespace obtelor
             {
                 commands.Clear();
                 CurrentCommand _cmd = null;
-                while ((_cmd = CreateCommand()) != null)
-                    commands.Add(_cmd);
+                while (parameters.Count > 0)
+                {
+                    int keysBefore = parameters.Count;
+                    _cmd = CreateCommand();
+                    if (_cmd != null)
+                        commands.Add(_cmd);
+                    else if (parameters.Count == keysBefore)
+                        break;
+                }
                 // Overwrites the running count that CreateCommand keeps, so the total is the
                 // number of commands actually queued.
                 totalCommandsNumber = commands.Count;
@@ -1823,7 +1830,7 @@ namespace obtelor
                 cmd_str += Checksum(cmd_str);
 
                 // A command needs both text and at least one parameter. Otherwise null is
-                // returned, which ends command building.
+                // returned.
                 if (!string.IsNullOrEmpty(cmd_str) && prms.Count > 0)
                     _cmd = new CurrentCommand(cmd_str, prms);
             }
