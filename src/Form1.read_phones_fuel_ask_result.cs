@@ -540,7 +540,6 @@ namespace obtelor
                     // the form again.
                     if (verify_only) {
                         VerifyConfig(result_condition.data);
-                        isVerifyOnly = false;
                     } else {
                         ProcessAskResult(result_condition.data, false);
                     }
