@@ -474,6 +474,10 @@ namespace obtelor
             }
             catch
             {
+                // A value that a control can't take stops the load: current_device still takes the
+                // whole configuration, and the user is told.
+                current_device.UpdateValues(cur_cfg);
+                MessageBox.Show(localization.GetInstance().GetName(localization.name.cantLoadTrackerConfiguration) + "!", localization.GetInstance().GetName(localization.name.error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

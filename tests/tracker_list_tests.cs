@@ -94,6 +94,15 @@ namespace obtelor.tests
                 Assert.Single(asked);
                 Assert.Equal(22, w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value);
                 Assert.Contains("<gps_storing_interval value=\"33\"", File.ReadAllText(Path.Combine(w.folder, "storage", "a.xml")));
+
+                // protocol type 2, which the tracker may answer, is past the form's list: the load stops there
+                File.WriteAllText(Path.Combine(w.folder, "c.xml"), "<device><name value=\"c\" /><protocol_type value=\"2\" /></device>");
+                answer_file_dialog(Path.Combine(w.folder, "c.xml"));
+                w.get<ToolStripMenuItem>("load_toolStripMenuItem").PerformClick();
+                var failed = main_window.on_dialog(f => f.Text == "Ошибка");
+                names.SelectedItem = "c";
+                Assert.Single(failed);
+                Assert.Equal("c", w.device.GetValue(device_config.Parameter.name));
             }
         }
 
