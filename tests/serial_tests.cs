@@ -71,10 +71,12 @@ namespace obtelor.tests
                 w.connect();
                 w.get<NumericUpDown>("gps_storing_interval_numericUpDown").Value = 77;
                 w.get<TextBox>("apn_textBox").Text = "sent.apn";
+                w.get<CheckBox>("basic_settings_analog_input4_checkBox").Checked = true;
                 w.click("send_all_over_transport_button");
                 w.wait_job();
                 Assert.Equal("77", tracker_stub.holds("TT"));
                 Assert.Equal("\"sent.apn\",\"\",\"\"", tracker_stub.holds("AP"));
+                Assert.Equal("1", tracker_stub.holds("CAI4"));
             }
         }
 
